@@ -13,6 +13,13 @@ public class btn_Go : MonoBehaviour {
 	void Update () {
 	}
 	void OnClick(){
+		// A new run: four hearts, no score, base speed, no kills or cleared maps, not started.
+		btn_Start.hearth=4;
+		btn_Start.score=0;
+		btn_Start.MapSpeed=0;
+		btn_Start.EnemyKill=0;
+		btn_Start.demsoman=0;
+		btn_Start.isStart=false;
 		Application.LoadLevel ("Gameplay");
 	}
 }

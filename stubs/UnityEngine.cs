@@ -46,7 +46,7 @@ namespace UnityEngine {
 			return c;
 		}
 		public static GameObject Find(string name) {
-			return Engine.objects.FirstOrDefault(o => !o.gone && o.name == name);
+			return Engine.objects.FirstOrDefault(o => o.name == name);
 		}
 	}
 

@@ -13,7 +13,8 @@ public class HearthController : MonoBehaviour {
 
 	/// <summary>
 	/// One flag per source of damage, so each hit takes exactly one heart until the hero script
-	/// clears its flag.
+	/// clears its flag. The two flyers ZombieBay2 and ZombieBay3 use none: their isDamage is
+	/// cleared here once the heart is taken.
 	/// </summary>
 	public static bool isTruMau1;
 	public static bool isTruMau2;
@@ -88,14 +89,14 @@ public class HearthController : MonoBehaviour {
 		{
 			btn_Start.hearth --;
 			Debug.Log ("hearth:" + btn_Start.hearth);
-			isTruMau4 = true;
+			ZombieBay2.isDamage = false;
 		}
 		
 		if(ZombieBay3.isDamage && !isTruMau5)
 		{
 			btn_Start.hearth --;
 			Debug.Log ("hearth:" + btn_Start.hearth);
-			isTruMau5 = true;
+			ZombieBay3.isDamage = false;
 		}
 		
 		if(Trap.isDamage && !isTruMau2)

@@ -77,6 +77,33 @@ public class MapTests : Play {
 	}
 
 	[Fact]
+	public void EachFastFlyerHitTakesAHeartAndNoHitIsLeftForTheNextMapOrTheRetry() {
+		StartMap();
+		Put(Flyers[1], 1);
+		Engine.Run(0.3f);
+		Put(Flyers[1], 1);
+		Engine.Run(0.3f);
+		Assert.Equal(2, btn_Start.hearth);
+		Engine.Load("Gameplay2");
+		Engine.Frame();
+		StopSpawners();
+		Engine.Run(0.5f);
+		Assert.Equal(2, btn_Start.hearth);
+
+		Put(Zombie12, 1);
+		Engine.Run(0.6f);
+		Put(Zombie12, 1);
+		Engine.Run(0.6f);
+		Assert.Equal(0, btn_Start.hearth);
+		int seen = output.ToString().Length;
+		Tap("btn_Go");
+		Engine.Run(0.5f);
+		Assert.Equal(4, btn_Start.hearth);
+		Assert.Equal(new[] { true, true, true, true }, Hearts());
+		Assert.DoesNotContain("hearth:", output.ToString().Substring(seen));
+	}
+
+	[Fact]
 	public void HeartPickupAddsAHeartUpToFourAndFliesToPointState() {
 		StartMap();
 		btn_Start.hearth = 3;

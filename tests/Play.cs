@@ -51,10 +51,14 @@ public abstract class Play : IDisposable {
 	protected static void StartMap() {
 		Tap("btn_Go");
 		Tap("btn_Start");
-		foreach (var spawner in new[] { "SpawnZombie", "SpawnZombie1", "SpawnZombieBay", "SpawnTrap" })
-			Find(spawner).GetComponent<MonoBehaviour>().enabled = false;
+		StopSpawners();
 		Crate.rigidbody2D.gravityScale = 0;
 		Engine.Run(0.5f);
+	}
+
+	protected static void StopSpawners() {
+		foreach (var spawner in new[] { "SpawnZombie", "SpawnZombie1", "SpawnZombieBay", "SpawnTrap" })
+			Find(spawner).GetComponent<MonoBehaviour>().enabled = false;
 	}
 
 	/// <summary>Puts a copy of the prefab dx ahead of the hero at height y.</summary>

@@ -85,14 +85,14 @@ public class ZombieBay3 : MonoBehaviour {
 			gameObject.collider2D.isTrigger=true;
 			btn_Nhay.isJump=false;
 			btn_Nhay.isClick=false;
-			// Unlike other zombies it dies on the first hero hit, but only while the shared flag
-			// is clear, and no kill is counted.
+			// Unlike other zombies it dies on every hero hit, and no kill is counted; the shared
+			// flag is set for HearthController.
 			if(!isDamage){
-				Instantiate(die, new Vector3(transform.position.x,
-			transform.position.y-0.2f,-2f),Quaternion.identity);
 				isDamage=true;
-				Destroy (gameObject);
 			}
+			Instantiate(die, new Vector3(transform.position.x,
+			transform.position.y-0.2f,-2f),Quaternion.identity);
+			Destroy (gameObject);
 			
 		}
 		// A robot hit counts a kill once.

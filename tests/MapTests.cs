@@ -89,9 +89,13 @@ public class MapTests : Play {
 		StopSpawners();
 		Engine.Run(0.5f);
 		Assert.Equal(2, btn_Start.hearth);
+		// Two homing flyers that reach the hero together both die.
+		Put(Flyers[2], 1);
+		Put(Flyers[2], 1);
+		Engine.Run(1f);
+		Assert.Equal(0, Count("Zombie51(Clone)"));
+		Assert.Equal(1, btn_Start.hearth);
 
-		Put(Zombie12, 1);
-		Engine.Run(0.6f);
 		Put(Zombie12, 1);
 		Engine.Run(0.6f);
 		Assert.Equal(0, btn_Start.hearth);

@@ -115,7 +115,7 @@ public class HomDo : MonoBehaviour {
 			btn_Nhay.isJump = false;
 			// Becoming a trigger with no gravity keeps the crate still and stops it from blocking
 			// while it bursts.
-			gameObject.rigidbody2D.collider2D.isTrigger = true;
+			gameObject.collider2D.isTrigger = true;
 			gameObject.rigidbody2D.gravityScale = 0;
 			random = Random.Range(0,6);
 			isCreate = true;

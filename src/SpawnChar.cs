@@ -12,7 +12,7 @@ public class SpawnChar : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		Instantiate(character1, new Vector3(transform.position.x, transform.position.y, transform.position.z), Quaternion.identity);
+		Instantiate(character1, transform.position, Quaternion.identity);
 		isCreate = true;
 	}
 	

@@ -23,10 +23,10 @@ public class btn_Music : MonoBehaviour {
 		// time.
 		if(n==1){
 			Destroy(GameObject.Find ("MusicOff(Clone)"));
-        Instantiate(sound,new Vector3(AmLuong.transform.position.x,AmLuong.transform.position.y,AmLuong.transform.position.z),Quaternion.identity);}
+        Instantiate(sound,AmLuong.position,Quaternion.identity);}
 		else if(n==0){
 			Destroy(GameObject.Find ("MusicOn(Clone)"));
-        Instantiate(notsound,new Vector3(AmLuong.transform.position.x,AmLuong.transform.position.y,AmLuong.transform.position.z),Quaternion.identity);}
+        Instantiate(notsound,AmLuong.position,Quaternion.identity);}
 	}
 
 	void Update () {
@@ -46,9 +46,9 @@ public class btn_Music : MonoBehaviour {
 	{
 		if(n==1){
 			Destroy(GameObject.Find ("MusicOff(Clone)"));
-        Instantiate(sound,new Vector3(AmLuong.transform.position.x,AmLuong.transform.position.y,AmLuong.transform.position.z),Quaternion.identity);}
+        Instantiate(sound,AmLuong.position,Quaternion.identity);}
 		else if(n==0){
 			Destroy(GameObject.Find ("MusicOn(Clone)"));
-        Instantiate(notsound,new Vector3(AmLuong.transform.position.x,AmLuong.transform.position.y,AmLuong.transform.position.z),Quaternion.identity);}
+        Instantiate(notsound,AmLuong.position,Quaternion.identity);}
 	}
 }

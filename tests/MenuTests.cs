@@ -22,7 +22,7 @@ public class MenuTests : Play {
 		Assert.Equal(0, AudioListener.volume);
 		Assert.Contains("a=0", File.ReadAllText(Engine.prefsFile));
 
-		btn_Music.n = 1;
+		btn_Music.music = 1;
 		Engine.Load("Menu");
 		Engine.Frame();
 		Assert.Equal(new[] { 0, 1 }, new[] { Count("MusicOn(Clone)"), Count("MusicOff(Clone)") });

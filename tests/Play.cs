@@ -18,7 +18,7 @@ public abstract class Play : IDisposable {
 		Console.SetOut(output);
 		Scenes.Register();
 		// Statics as a new process has them.
-		btn_Music.n = 1;
+		btn_Music.music = 1;
 		btn_Shop.isClick = btn_Shot.isShot = false;
 		Zombie.isDamage = ZombieBay.isDamage = ZombieBay2.isDamage = ZombieBay3.isDamage = Trap.isDamage = false;
 		UnityEngine.Random.seed = 0;

@@ -5,7 +5,7 @@ using System.Collections;
 /// Spawns a random trap ahead of the camera; at most one spawn coroutine runs at a time.
 /// </summary>
 public class SpawnTrap : MonoBehaviour {
-	int random,random2;
+	int random,index;
 	public GameObject[] trap ;
 	
 	bool isCreate;
@@ -32,8 +32,8 @@ public class SpawnTrap : MonoBehaviour {
 	{
 		// Integer Range excludes the upper bound, so only trap[0] or trap[1] are picked; the array
 		// needs at least two entries.
-		random2 = Random.Range(0,2);
-		Instantiate(trap[random2],new Vector3(GameObject.Find("Main Camera").transform.position.x+8,GameObject.Find("Main Camera").transform.position.y+1.5f,-2f),Quaternion.identity);
+		index = Random.Range(0,2);
+		Instantiate(trap[index],new Vector3(GameObject.Find("Main Camera").transform.position.x+8,GameObject.Find("Main Camera").transform.position.y+1.5f,-2f),Quaternion.identity);
 		yield return new WaitForSeconds(1f);
 		// Clearing the flag after one second sets the minimum gap between traps.
 		isCreate = false;

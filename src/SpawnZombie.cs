@@ -5,7 +5,7 @@ using System.Collections;
 /// Spawns zombies 7 units ahead of the camera once the game has started.
 /// </summary>
 public class SpawnZombie : MonoBehaviour {
-	int random,random2;
+	int random,index;
 	public GameObject[] zombie ;
 	private bool isCreate;
 	// Use this for initialization
@@ -31,8 +31,8 @@ public class SpawnZombie : MonoBehaviour {
 	IEnumerator wait()
 	{
         // Range(0, 1) always returns 0, so only zombie[0] is ever spawned.
-        random2 = Random.Range(0, 1);
-		Instantiate(zombie[random2],new Vector3(GameObject.Find("Main Camera").transform.position.x+7,GameObject.Find("Main Camera").transform.position.y+1.5f,0f),Quaternion.identity);
+        index = Random.Range(0, 1);
+		Instantiate(zombie[index],new Vector3(GameObject.Find("Main Camera").transform.position.x+7,GameObject.Find("Main Camera").transform.position.y+1.5f,0f),Quaternion.identity);
 		yield return new WaitForSeconds(0.5f); 
 		// At least half a second passes between spawns.
 		isCreate = false;

@@ -5,7 +5,7 @@ using System.Collections;
 /// Same as SpawnZombie but spawns closer, 5 units ahead, and 1 unit higher.
 /// </summary>
 public class SpawnZombie1 : MonoBehaviour {
-	int random,random2;
+	int random,index;
 	public GameObject[] zombie ;
 	
 	bool isCreate;
@@ -32,8 +32,8 @@ public class SpawnZombie1 : MonoBehaviour {
 	IEnumerator wait()
 	{
         // Range(0, 1) always returns 0, so only zombie[0] is used.
-        random2 = Random.Range(0, 1);
-		Instantiate(zombie[random2],new Vector3(GameObject.Find("Main Camera").transform.position.x+5f,GameObject.Find("Main Camera").transform.position.y+2.5f,0f),Quaternion.identity);
+        index = Random.Range(0, 1);
+		Instantiate(zombie[index],new Vector3(GameObject.Find("Main Camera").transform.position.x+5f,GameObject.Find("Main Camera").transform.position.y+2.5f,0f),Quaternion.identity);
 		yield return new WaitForSeconds(0.5f); 
 		isCreate = false;
 	}

@@ -5,8 +5,8 @@ using System.Collections;
 /// Spawns flying zombies at a random height ahead of the camera.
 /// </summary>
 public class SpawnZombieBay : MonoBehaviour {
-	int random,random3;
-	float random2;
+	int random,index;
+	float height;
 	public GameObject[] zombie ;
 	
 	bool isCreate;
@@ -33,11 +33,11 @@ public class SpawnZombieBay : MonoBehaviour {
 	IEnumerator wait()
 	{
         // The float Range includes both ends, so the height offset lies within -0.2 to 1.5.
-        random2 = Random.Range(-0.2f, 1.5f);
+        height = Random.Range(-0.2f, 1.5f);
         // Picks zombie[0] to zombie[2]; the array needs three entries.
-        random3 = Random.Range(0, 3);
-		Instantiate(zombie[random3],new Vector3(GameObject.Find("Main Camera").transform.position.x+7,
-        GameObject.Find("Main Camera").transform.position.y + random2, 0f),Quaternion.identity);
+        index = Random.Range(0, 3);
+		Instantiate(zombie[index],new Vector3(GameObject.Find("Main Camera").transform.position.x+7,
+        GameObject.Find("Main Camera").transform.position.y + height, 0f),Quaternion.identity);
 		
 		yield return new WaitForSeconds(1.5f);
 		

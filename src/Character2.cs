@@ -18,7 +18,7 @@ public class Character2 : MonoBehaviour {
 	private bool isCreate;
 	
 	void Start(){
-		// Shot budget for this form. It is static, so it carries no state from an earlier pickup.
+		// Shot budget for this form. It is static, so it is set afresh here on every pickup.
 		btn_Start.TimeChar2 = 20;
 		btn_Start.intCharacter = 2;
 		HomDo.CurrentHero  = 2;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Hero five, a timed weapon form: each shot spends one charge from btn_Start.TimeChar5, and at
+/// Hero five, a weapon form: each shot spends one charge from btn_Start.TimeChar5, and at
 /// zero it swaps back to hero one.
 /// </summary>
 public class Character5 : MonoBehaviour {

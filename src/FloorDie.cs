@@ -16,7 +16,7 @@ public class FloorDie : MonoBehaviour {
 
 	void OnTriggerEnter2D(Collider2D col)
 	{
-		// Only plays the sound; Character5 itself handles the death on this trigger.
+		// Only plays the sound; the hero form itself handles the death on this trigger.
 		if(col.gameObject.tag == "character")
 		{
 			audio.Play();

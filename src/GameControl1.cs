@@ -20,7 +20,7 @@ public class GameControl1 : MonoBehaviour {
 			btn_Start.score += 1000 + btn_Start.demsoman * 1000;
 			btn_Start.isAdd = false;
 		}
-		// Character5 reads this value to choose the next scene.
+		// The hero forms read this value to choose the next scene.
 		btn_Pause.CurrentMap = 1;
 	}
 	
